@@ -309,6 +309,8 @@ namespace GlassCalc
             try
             {
                 wav = new SoundPlayer(@"inf.wav");
+                // Load is synchronous, so a missing file throws here and not in Play's own thread
+                wav.Load();
                 wav.Play();
                 System.Threading.Thread.Sleep(300);
             }
