@@ -97,6 +97,12 @@ namespace GlassCalc
         public void pressedPoint()
         {
             if (!start) return;
+            // A point typed right after a result starts a new calculation, as a digit does.
+            if (nowPresssedEnter)
+            {
+                doAC(true);
+                nowPresssedEnter = false;
+            }
             if (wasPoint)
                 return;
             OKcounter = 0;
@@ -135,11 +141,17 @@ namespace GlassCalc
                 operand_0 = res;
                 operand_1 = 0;
                 operation = curOp;
+                // The next operator evaluates this one, and a new entry may take a point again.
+                chainBegin = false;
+                wasOper = true;
+                wasPoint = false;
+                power = 1;
             }
             else
             {
-                // The pending operation is evaluated first: 2 + 3 × leaves operand_0 at 5.
-                if (operand_1 != 0 && !chainBegin)
+                // The pending operation is evaluated first, when a number was typed since the last
+                // operator: 2 + 3 × leaves operand_0 at 5, and 5 - 0 × leaves it at 5.
+                if (!wasOper && !chainBegin)
                 {
                     doPressedResult();
                     operand_1 = res;
@@ -262,6 +274,7 @@ namespace GlassCalc
             try
             {
                 indInputText = indInputText.Substring(0, indInputText.Length - 1);
+                inputMinus = indInputText.StartsWith("-");
                 if (wasPoint)
                 {
                     power *= 10;
@@ -310,12 +323,12 @@ namespace GlassCalc
             try
             {
                 double i = Convert.ToDouble("1.5");
-                decPoint = '.';
+                // Where '.' groups digits, "1.5" parses as 15.
+                decPoint = i == 1.5 ? '.' : ',';
             }
             catch
             {
-                // The decimal point becomes ',' only if parsing "1.5" under the current culture
-                // throws.
+                // The decimal point becomes ',' if parsing "1.5" under the current culture throws.
                 decPoint = ',';
             }
         }

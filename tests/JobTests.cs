@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -166,6 +167,16 @@ namespace GlassCalc.Tests
             Assert.AreEqual("-1.", Type("AC 1 . 5 ± <="));
             Assert.AreEqual("-4", Type("× 4 ="));
             Assert.AreEqual("0.333333333333", Type("1 ÷ 3 ="));
+            Assert.AreEqual("15", Type("5 - 0 × 3 ="));
+            Assert.AreEqual("9", Type("2 × 3 = + 4 - 1 ="));
+            Assert.AreEqual("5", Type("3 × 1 . 5 = + 0 . 5 ="));
+            Assert.AreEqual("1.5", Type(". 5 + 1 ="));
+
+            // where '.' groups digits, the point is ','
+            form.Close();
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Start();
+            Assert.AreEqual("3", Type("1 . 5 × 2 ="));
         }
 
         [Test]

@@ -65,6 +65,7 @@ namespace GlassCalc.Tests
         {
             Assert.AreEqual("6", Type("2 + × 3 ="));
             Assert.AreEqual("24", Type("× 4 ="));
+            Assert.AreEqual("25", Type("× + 1 ="));
         }
 
         [Test]
