@@ -337,13 +337,12 @@ namespace GlassCalc
         }
 
         /// <summary>
-        /// The text for infinity depends on the culture's number format, so both forms are matched.
+        /// Infinity of either sign and NaN are matched by value, whatever text the culture gives them.
         /// G12 shows at most 12 significant digits; for example, 1/3 is shown as 0.333333333333.
         /// </summary>
         private void ToIndicator()
         {
-            if (calc.res.ToString() == "∞" || 
-                calc.res.ToString() == "Infinity" || calc.res.ToString() == "NaN")
+            if (double.IsInfinity(calc.res) || double.IsNaN(calc.res))
             {
                 Indicator.Text = "Error  ";
                 timer2.Start();

@@ -44,9 +44,9 @@ namespace GlassCalc
 
         void PressedMinus(GlassButton gB)
         {
-            // The step is taken only while a full step stays above valueMin, so the floor stays
-            // near 0.5.
-            if (value > valueMin + dO)
+            // The 0.01 margin lets the last step reach valueMin despite rounding in repeated 0.05
+            // subtractions, and stops any step past it.
+            if (value > valueMin + dO - 0.01)
                 value -= dO;
             // Inside this class, Opacity names the inherited Form property, not the type.
             Opacity = value;

@@ -30,7 +30,7 @@ namespace GlassCalc
         {
             // где стоит наша программа
             MyDir = Directory.GetCurrentDirectory();
-            RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg);
+            using (RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg))
             using (RegistryKey S1key = Okey.CreateSubKey("Path"))
             using (RegistryKey S2key = Okey.CreateSubKey("Info"))
             {
@@ -50,16 +50,18 @@ namespace GlassCalc
         {
             // OpenSubKey returns null when the key is missing, so the next line throws. ReadReg
             // treats that as a first run. A missing value reads as 0.
-            RegistryKey Okey = Registry.CurrentUser.OpenSubKey(myPathInReg);
-            RegistryKey S2key = Okey.OpenSubKey("Info");
-            skin = Convert.ToInt32(S2key.GetValue("skin"));
-            pos_x = Convert.ToInt32(S2key.GetValue("pos_x"));
-            pos_y = Convert.ToInt32(S2key.GetValue("pos_y"));
-            // A double is stored as text in the current culture and parsed back with the current
-            // culture.
-            Opacity = Convert.ToDouble(S2key.GetValue("Opacity"));
-            // чтоб не скрывалась форма под курсором когда хорошо прозрачная
-            if (Opacity < OpacityMin) Opacity = OpacityMin;
+            using (RegistryKey Okey = Registry.CurrentUser.OpenSubKey(myPathInReg))
+            using (RegistryKey S2key = Okey.OpenSubKey("Info"))
+            {
+                skin = Convert.ToInt32(S2key.GetValue("skin"));
+                pos_x = Convert.ToInt32(S2key.GetValue("pos_x"));
+                pos_y = Convert.ToInt32(S2key.GetValue("pos_y"));
+                // A double is stored as text in the current culture and parsed back with the current
+                // culture.
+                Opacity = Convert.ToDouble(S2key.GetValue("Opacity"));
+                // чтоб не скрывалась форма под курсором когда хорошо прозрачная
+                if (Opacity < OpacityMin) Opacity = OpacityMin;
+            }
 
 
         }
@@ -77,7 +79,7 @@ namespace GlassCalc
             int Y_max = WorkingArea.Height;
             if (pos_x < 0) pos_x = 0; else if (pos_x > X_max - W) pos_x = X_max - W; ;
             if (pos_y < 0) pos_y = 0; else if (pos_y > Y_max - H) pos_y = Y_max - H;
-            RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg);
+            using (RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg))
             using (RegistryKey S2key = Okey.CreateSubKey("Info"))
             {
                 S2key.SetValue("pos_x", pos_x);
@@ -87,7 +89,7 @@ namespace GlassCalc
 
         public void SetSkin()
         {
-            RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg);
+            using (RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg))
             using (RegistryKey S2key = Okey.CreateSubKey("Info"))
             {
                 S2key.SetValue("skin", skin);
@@ -100,7 +102,7 @@ namespace GlassCalc
         {
             if (Opacity < OpacityMin) Opacity = OpacityMin;
             if (Opacity > 1.0) Opacity = 1.0;
-            RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg);
+            using (RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg))
             using (RegistryKey S2key = Okey.CreateSubKey("Info"))
             {
                 S2key.SetValue("Opacity", Opacity);

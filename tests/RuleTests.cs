@@ -146,7 +146,7 @@ namespace GlassCalc.Tests
                 Assert.AreEqual(1.0, dlg.value, 0.001);
                 for (int i = 0; i < 12; i++)
                     JobTests.Press(JobTests.Get<GlassButton>(dlg, "Minus"));
-                Assert.AreEqual(0.55, dlg.value, 0.001);
+                Assert.AreEqual(0.5, dlg.value, 0.001);
                 Assert.AreEqual(dlg.value, dlg.Opacity, 0.001);
                 JobTests.Press(JobTests.Get<GlassButton>(dlg, "Cns"));
                 Assert.AreEqual(1.0, dlg.value, 0.001);
