@@ -29,7 +29,7 @@ namespace GlassCalc
         bool wasRes = false;
         bool wasOper = false;
         bool chainBegin = true;
-        bool nowPresssedEnter = false;
+        bool nowPressedEnter = false;
         bool nowWasClear = true;
 
         string indInputText = "";
@@ -58,10 +58,10 @@ namespace GlassCalc
             OKcounter = 0;
 
             // A digit typed right after a result starts a new calculation.
-            if (nowPresssedEnter)
+            if (nowPressedEnter)
             {
                 doAC(true);
-                nowPresssedEnter = false;
+                nowPressedEnter = false;
             }
 
             int curN = int.Parse(strN);
@@ -98,10 +98,10 @@ namespace GlassCalc
         {
             if (!start) return;
             // A point typed right after a result starts a new calculation, as a digit does.
-            if (nowPresssedEnter)
+            if (nowPressedEnter)
             {
                 doAC(true);
-                nowPresssedEnter = false;
+                nowPressedEnter = false;
             }
             if (wasPoint)
                 return;
@@ -134,10 +134,10 @@ namespace GlassCalc
             nowWasPoint = false;
 
             char curOp = System.Convert.ToChar(strOp);
-            if (nowPresssedEnter)
+            if (nowPressedEnter)
             {
                 // An operator right after a result continues the chain from res.
-                nowPresssedEnter = false;
+                nowPressedEnter = false;
                 operand_0 = res;
                 operand_1 = 0;
                 operation = curOp;
@@ -201,7 +201,7 @@ namespace GlassCalc
             indInputText = "";
             nowWasPoint = false;
 
-            nowPresssedEnter = true;
+            nowPressedEnter = true;
 
             doPressedResult();
             chainBegin = true;
@@ -298,10 +298,10 @@ namespace GlassCalc
         {
             if (!start)
                 return;
-            if (nowPresssedEnter)
+            if (nowPressedEnter)
             {
                 doAC(true);
-                nowPresssedEnter = false;
+                nowPressedEnter = false;
             }
 
             inputMinus = !inputMinus;
