@@ -336,7 +336,7 @@ namespace GlassCalc
         {
             try
             {
-                return Convert.ToDouble((op));
+                return Convert.ToDouble(op);
             }
             catch
             {
