@@ -10,8 +10,8 @@ namespace GlassCalc
         /// <summary>
         /// The range is valueMin to 1.0, changed in steps of dO.
         /// </summary>
-        public double value = 1.0f;
-        double valueMin = 0.5f;
+        public double value = 1.0;
+        double valueMin = 0.5;
         double valueOld;
         double dO = 0.05;
         public bool wasOK = false;
