@@ -77,7 +77,7 @@ namespace GlassCalc
             Rectangle WorkingArea = SystemInformation.WorkingArea;
             int X_max = WorkingArea.Width;
             int Y_max = WorkingArea.Height;
-            if (pos_x < 0) pos_x = 0; else if (pos_x > X_max - W) pos_x = X_max - W; ;
+            if (pos_x < 0) pos_x = 0; else if (pos_x > X_max - W) pos_x = X_max - W;
             if (pos_y < 0) pos_y = 0; else if (pos_y > Y_max - H) pos_y = Y_max - H;
             using (RegistryKey Okey = Registry.CurrentUser.CreateSubKey(myPathInReg))
             using (RegistryKey S2key = Okey.CreateSubKey("Info"))
